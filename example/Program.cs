@@ -1,4 +1,3 @@
-using abbmodacclmt_;
 using Plf.Ramco.WebCallout.Interface;
 using Ramco.VW.RT.Web.Core;
 using System;
