@@ -235,7 +235,7 @@ namespace abbmodacclmt_
             }
         }
 
-          public void GetScreenData(string sTabName, XmlNode nodeScreenInfo)
+        public void GetScreenData(string sTabName, XmlNode nodeScreenInfo)
         {
 
             try
@@ -278,11 +278,11 @@ namespace abbmodacclmt_
             }
         }
 
-          /// <summary>
-          /// An empty string is returned for every tab name, so no display URL is supplied here.
-          /// </summary>
-          public string GetDisplayURL(string sTabName)
-       {
+        /// <summary>
+        /// An empty string is returned for every tab name, so no display URL is supplied here.
+        /// </summary>
+        public string GetDisplayURL(string sTabName)
+        {
 
             try
             {
@@ -320,7 +320,7 @@ namespace abbmodacclmt_
             }
         }
 
-         public object GetContextValue(string sContextName)
+        public object GetContextValue(string sContextName)
         {
 
             try
@@ -442,7 +442,7 @@ namespace abbmodacclmt_
             }
         }
 
-            public void ResetControls_Start(ref Hashtable htContextItems)
+        public void ResetControls_Start(ref Hashtable htContextItems)
         {
             try
             {
@@ -589,7 +589,7 @@ namespace abbmodacclmt_
         {
             try
             {
-                 return "";
+                return "";
             }
             catch (Exception ex)
             {
@@ -664,7 +664,7 @@ namespace abbmodacclmt_
             try
             {
 
-                 return 1L;
+                return 1L;
             }
             catch (Exception ex)
             {
@@ -685,7 +685,7 @@ namespace abbmodacclmt_
             try
             {
 
-                 return 1L;
+                return 1L;
             }
             catch (Exception ex)
             {
@@ -706,7 +706,7 @@ namespace abbmodacclmt_
             try
             {
 
-                 return 1L;
+                return 1L;
             }
             catch (Exception ex)
             {
@@ -806,7 +806,7 @@ namespace abbmodacclmt_
             {
                 return null;
 
-             }
+            }
             catch (Exception ex)
             {
                 this.FillMessageObject("abbmodaccmain : GetVariable(sVariable = \"" + sVariable + "\")", "ILBO0008", ex.Message);
